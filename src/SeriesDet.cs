@@ -92,8 +92,10 @@ namespace LibVLCSharp
             try
             {
                 // If the poster download or decoding fails, the form keeps whatever background it
-                // already had.
-                this.BackgroundImage = Image.FromStream(WebRequest.Create(string.Format(this.Phurl)).GetResponse().GetResponseStream());
+                // already had. The poster is copied so that its response can be closed: an open
+                // response keeps its connection, and the server's other requests wait for one.
+                using (WebResponse response = WebRequest.Create(string.Format(this.Phurl)).GetResponse())
+                    this.BackgroundImage = new Bitmap(Image.FromStream(response.GetResponseStream()));
             }
             catch (Exception ex)
             {
@@ -129,7 +131,7 @@ namespace LibVLCSharp
         public static bool CheckForIPTV()
         {
             Ping ping = new Ping();
-            if (ping.Send("10.237.239.2").Status == IPStatus.Success)
+            if (ping.Send(new Uri(Settings.Default.Server).Host).Status == IPStatus.Success)
                 return true;
             else return false;
         }
@@ -189,7 +191,7 @@ namespace LibVLCSharp
         {
             // The first season in a is the one shown when the form opens.
             this.seasoneId = a[0]["id"].ToString();
-            string requestUriString = "http://10.237.239.2/v4/media/season-episodes/" + seasoneId;
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + seasoneId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);
@@ -249,7 +251,7 @@ namespace LibVLCSharp
         {
             // A float holds whole ids exactly only up to 16,777,216. ToString gives "12" for 12f.
             this.seasoneId = this.seasId.ToString();
-            string requestUriString = "http://10.237.239.2/v4/media/season-episodes/" + this.seasoneId;
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasoneId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);
@@ -290,7 +292,7 @@ namespace LibVLCSharp
         public void Seasonss()
         {
             this.seasoneId = this.seasId.ToString();
-            string requestUriString = "http://10.237.239.2/v4/media/season-episodes/" + this.seasoneId;
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasoneId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);
