@@ -143,7 +143,9 @@ namespace LibVLCSharp
 
         private void fullChannel_VisibleChanged(object sender, EventArgs e)
         {
-            vlcControl2.Stop();
+            // Showing the form raises VisibleChanged right after Load too; only hiding stops.
+            if (!this.Visible)
+                vlcControl2.Stop();
         }
 
         private void siticoneCircleButton1_Click(object sender, EventArgs e)

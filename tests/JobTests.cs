@@ -67,6 +67,23 @@ namespace Tests
         });
     }
 
+    public class PlayerTests
+    {
+        [Fact]
+        public void PlayerKeepsPlayingThePickedChannelUntilEsc() => Run(() =>
+        {
+            SignIn();
+            Click(All<ChanCont>(Shown<Channels>())[0]);
+            fullChannel player = Shown<fullChannel>();
+            VlcControl video = All<VlcControl>(player).Single();
+            Assert.Equal(Settings.Default.Server + "/live/city-news.m3u8", video.Text);
+            Raise(player, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.Equal("", video.Text);
+            Assert.False(player.Visible);
+            Assert.NotNull(Shown<Channels>());
+        });
+    }
+
     public class CatalogueTests
     {
         [Fact]
