@@ -520,7 +520,7 @@ namespace LibVLCSharp
             this.Name = "SeriesDet";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Like Windows App";
-            this.FormClosed += new FormClosedEventHandler(this.pictureBox5_Click);
+            this.FormClosed += new FormClosedEventHandler(this.SeriesDet_FormClosed);
             this.Load += new EventHandler(this.SeriesDet_Load);
             this.panel1.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -157,6 +157,23 @@ namespace Tests
         });
 
         [Fact]
+        public void ClosingTheSeriesWindowExitsTheProgram() => Run(() =>
+        {
+            SeriesDet details = OpenSeries(0);
+            // The program's message loop, as Program.Main runs it, ends only when the window's close exits.
+            bool timedOut = false;
+            Timer close = new Timer { Interval = 100 };
+            close.Tick += (sender, e) => { close.Stop(); details.Close(); };
+            Timer guard = new Timer { Interval = 5000 };
+            guard.Tick += (sender, e) => { guard.Stop(); timedOut = true; Application.ExitThread(); };
+            close.Start();
+            guard.Start();
+            Application.Run();
+            guard.Dispose();
+            Assert.False(timedOut);
+        });
+
+        [Fact]
         public void FailedEpisodeRequestKeepsTheEpisodesAndSaysSo() => Run(() =>
         {
             SeriesDet details = OpenSeries(0);
