@@ -54,6 +54,7 @@ namespace LibVLCSharp
             flowLayoutPanel1.BackColor = Color.FromArgb(100, Color.White);
             label11.Text = (string) Movname;
             label13.Text = (string) Director;
+            label14.Text = (string) Mwriters;
             label16.Text = (string) Mstars;
             label18.Text = (string) Mdescription;
             // Mourl must be a JSON array of objects with an "id" field. An empty array makes a[0]
@@ -130,10 +131,10 @@ namespace LibVLCSharp
         /// </summary>
         public static bool CheckForIPTV()
         {
-            Ping ping = new Ping();
-            if (ping.Send(new Uri(Settings.Default.Server).Host).Status == IPStatus.Success)
-                return true;
-            else return false;
+            using (Ping ping = new Ping())
+                if (ping.Send(new Uri(Settings.Default.Server).Host).Status == IPStatus.Success)
+                    return true;
+                else return false;
         }
         public async Task DoSomethingEveryTenSeconds()
         {
@@ -144,8 +145,9 @@ namespace LibVLCSharp
                 // spent loading counts toward it.
                 Task delayTask = Task.Delay(500);
                 // Polls every 500 ms and reloads the episodes when another control changes
-                // Seasons.SesonI. The cast lets the float field be compared with it.
-                if (this.seasId != (double)Seasons.SesonI)
+                // Seasons.SesonI. The cast lets the float field be compared with it. A hidden
+                // window waits until it is shown again.
+                if (this.Visible && this.seasId != (double)Seasons.SesonI)
                 {
 
                     this.seasId = Seasons.SesonI;
@@ -217,9 +219,9 @@ namespace LibVLCSharp
                             seriesContArray[index].directors = jarray.Children().ToList()[index]["directors"].ToString();
                             // The description keeps the text before the first '<' and after the
                             // last '>', joined by "\r\r". For example, "Intro <i>x</i> end"
-                            // becomes "Intro \r\r end". If there is no '<', Substring throws, and
-                            // the catch below handles it.
-                            string str = jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(0, jarray.Children().ToList()[index]["display_description_en"].ToString().IndexOf('<')) + "\r\r" + jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(jarray.Children().ToList()[index]["display_description_en"].ToString().LastIndexOf('>') + 1);
+                            // becomes "Intro \r\r end". Without a '<', the whole text is kept.
+                            string description = jarray.Children().ToList()[index]["display_description_en"].ToString();
+                            string str = description.IndexOf('<') < 0 ? description : description.Substring(0, description.IndexOf('<')) + "\r\r" + description.Substring(description.LastIndexOf('>') + 1);
                             seriesContArray[index].descr = str;
                             seriesContArray[index].stars = jarray.Children().ToList()[index]["stars"].ToString();
                             seriesContArray[index].writers = jarray.Children().ToList()[index]["writers"].ToString();
@@ -234,7 +236,7 @@ namespace LibVLCSharp
             }
             catch (Exception ex)
             {
-                // Any failure, whether network, parse, missing field or markup split, shows this
+                // Any failure, whether network, parse or missing field, shows this
                 // same message. Episodes added before the failure stay in the list.
                 MessageBox.Show("Check your internet connection");
             }
@@ -266,19 +268,23 @@ namespace LibVLCSharp
                     {
                         this.jsonResponse = streamReader.ReadToEnd();
                         JArray jarray = JArray.Parse(this.jsonResponse);
+                        foreach (Control control in this.flowLayoutPanel2.Controls.Cast<Control>().ToArray())
+                            control.Dispose();
+                        this.flowLayoutPanel2.Controls.Clear();
                         seriesCont[] seriesContArray = new seriesCont[jarray.Count];
                         for (int index = 0; index < jarray.Count; ++index)
                         {
                             seriesContArray[index] = new seriesCont();
                             seriesContArray[index].url = jarray.Children().ToList()[index]["media_url"].ToString();
                             seriesContArray[index].directors = jarray.Children().ToList()[index]["directors"].ToString();
-                            string str = jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(0, jarray.Children().ToList()[index]["display_description_en"].ToString().IndexOf('<')) + "\r\r" + jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(jarray.Children().ToList()[index]["display_description_en"].ToString().LastIndexOf('>') + 1);
+                            string description = jarray.Children().ToList()[index]["display_description_en"].ToString();
+                            string str = description.IndexOf('<') < 0 ? description : description.Substring(0, description.IndexOf('<')) + "\r\r" + description.Substring(description.LastIndexOf('>') + 1);
                             seriesContArray[index].descr = str;
                             seriesContArray[index].stars = jarray.Children().ToList()[index]["stars"].ToString();
                             seriesContArray[index].writers = jarray.Children().ToList()[index]["writers"].ToString();
                             seriesContArray[index].name = jarray.Children().ToList()[index]["display_name"].ToString();
+                            seriesContArray[index].turl = jarray.Children().ToList()[index]["trailer_url"].ToString();
                             seriesContArray[index].Epis = (index + 1).ToString();
-                            MessageBox.Show("dd");
                             this.flowLayoutPanel2.Controls.Add(seriesContArray[index]);
                         }
                     }
@@ -308,7 +314,10 @@ namespace LibVLCSharp
                         this.jsonResponse = streamReader.ReadToEnd();
                         JArray jarray = JArray.Parse(this.jsonResponse);
                         // Cleared only after the response has been parsed, so a failed request
-                        // leaves the previous season's episodes on screen.
+                        // leaves the previous season's episodes on screen. The old episodes are
+                        // disposed, which also takes them off the panel.
+                        foreach (Control control in this.flowLayoutPanel2.Controls.Cast<Control>().ToArray())
+                            control.Dispose();
                         this.flowLayoutPanel2.Controls.Clear();
                         seriesCont[] seriesContArray = new seriesCont[jarray.Count];
                         for (int index = 0; index < jarray.Count; ++index)
@@ -316,11 +325,13 @@ namespace LibVLCSharp
                             seriesContArray[index] = new seriesCont();
                             seriesContArray[index].url = jarray.Children().ToList()[index]["media_url"].ToString();
                             seriesContArray[index].directors = jarray.Children().ToList()[index]["directors"].ToString();
-                            string str = jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(0, jarray.Children().ToList()[index]["display_description_en"].ToString().IndexOf('<')) + "\r\r" + jarray.Children().ToList()[index]["display_description_en"].ToString().Substring(jarray.Children().ToList()[index]["display_description_en"].ToString().LastIndexOf('>') + 1);
+                            string description = jarray.Children().ToList()[index]["display_description_en"].ToString();
+                            string str = description.IndexOf('<') < 0 ? description : description.Substring(0, description.IndexOf('<')) + "\r\r" + description.Substring(description.LastIndexOf('>') + 1);
                             seriesContArray[index].descr = str;
                             seriesContArray[index].stars = jarray.Children().ToList()[index]["stars"].ToString();
                             seriesContArray[index].writers = jarray.Children().ToList()[index]["writers"].ToString();
                             seriesContArray[index].name = jarray.Children().ToList()[index]["display_name"].ToString();
+                            seriesContArray[index].turl = jarray.Children().ToList()[index]["trailer_url"].ToString();
                             seriesContArray[index].Epis = (index + 1).ToString();
                             this.flowLayoutPanel2.Controls.Add(seriesContArray[index]);
                         }

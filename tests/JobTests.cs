@@ -127,6 +127,7 @@ namespace Tests
             Click(seasons[1]);
             Assert.True(Pump(() => All<seriesCont>(details).FirstOrDefault()?.name == "Fog Bank"));
             Assert.Equal(new[] { "Fog Bank", "Spring Tide" }, All<seriesCont>(details).Select(e => e.name));
+            Assert.Equal(Settings.Default.Server + "/trailers/hl-2-1.mp4", All<seriesCont>(details)[0].turl);
             Assert.Equal(Color.SteelBlue, seasons[1].BackColor);
             Assert.NotEqual(Color.SteelBlue, seasons[0].BackColor);
         });
@@ -148,10 +149,11 @@ namespace Tests
             SeriesDet details = OpenSeries(0);
             details.Size = new Size(900, 600);
             Click(Named(details, "pictureBox4"));
-            Settings.Default.Size = Size.Empty;
-            Settings.Default.Reload();
-            Assert.Equal(new Size(900, 600), Settings.Default.Size);
-            Assert.False(Settings.Default.Maximised);
+            // What the next start reads: the saved window state, and the server address as configured.
+            Settings saved = new Settings();
+            Assert.Equal(new Size(900, 600), saved.Size);
+            Assert.False(saved.Maximised);
+            Assert.Equal("http://127.0.0.1:8080", saved.Server);
             Assert.NotNull(Shown<movies>());
             Assert.False(details.Visible);
         });
@@ -184,13 +186,26 @@ namespace Tests
         });
 
         [Fact]
-        public void DescriptionWithoutMarkupEndsTheEpisodeList() => Run(() =>
+        public void DescriptionWithoutMarkupIsKeptWhole() => Run(() =>
         {
             SeriesDet details = OpenSeries(1);
+            Assert.Equal("The crew wakes up.", All<seriesCont>(details)[0].descr);
             Click(All<Seasons>(details)[1]);
-            Assert.True(Pump(() => Messages.Any()));
-            Assert.Equal(new[] { "Check your internet connection" }, Messages);
-            Assert.Equal(new[] { "Signal" }, All<seriesCont>(details).Select(e => e.name));
+            Assert.True(Pump(() => All<seriesCont>(details).Select(e => e.name).SequenceEqual(new[] { "Signal", "Homeward" })));
+            Assert.Equal("The crew heads home.", All<seriesCont>(details)[1].descr);
+            Assert.Empty(Messages);
+        });
+
+        [Fact]
+        public void HiddenDetailsWindowKeepsItsEpisodes() => Run(() =>
+        {
+            SeriesDet first = OpenSeries(0);
+            Click(Named(first, "pictureBox4"));
+            Click(All<UserControl1>(Shown<movies>())[1]);
+            SeriesDet second = Shown<SeriesDet>();
+            Click(All<Seasons>(second)[1]);
+            Pump(() => false, 1500);
+            Assert.Equal(new[] { "The Tide", "Low Water" }, All<seriesCont>(first).Select(e => e.name));
         });
     }
 

@@ -31,7 +31,8 @@ namespace Tests
         static Ui()
         {
             JObject catalogue = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json")));
-            // Orbit Station's last episode loses its markup, for the test of that path.
+            // Orbit Station's first and last episodes lose their markup, for the test of that path.
+            catalogue["series"][1]["seasons"][0]["episodes"][0]["display_description_en"] = "The crew wakes up.";
             catalogue["series"][1]["seasons"][1]["episodes"][1]["display_description_en"] = "The crew heads home.";
             string file = Path.GetTempFileName();
             File.WriteAllText(file, catalogue.ToString());

@@ -44,8 +44,9 @@ namespace LibVLCSharp.Properties
 
         /// <summary>
         /// Address of the media server; the default is the media server stand-in on this machine.
+        /// Application-scoped, so saving the window state does not write it.
         /// </summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080")]
         public string Server
         {
