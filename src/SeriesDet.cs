@@ -268,9 +268,9 @@ namespace LibVLCSharp
                     {
                         this.jsonResponse = streamReader.ReadToEnd();
                         JArray jarray = JArray.Parse(this.jsonResponse);
+                        // Disposing the old episodes also takes them off the panel.
                         foreach (Control control in this.flowLayoutPanel2.Controls.Cast<Control>().ToArray())
                             control.Dispose();
-                        this.flowLayoutPanel2.Controls.Clear();
                         seriesCont[] seriesContArray = new seriesCont[jarray.Count];
                         for (int index = 0; index < jarray.Count; ++index)
                         {
