@@ -52,11 +52,11 @@ namespace LibVLCSharp
             tableLayoutPanel3.BackColor = Color.Transparent;
             tableLayoutPanel1.BackColor = Color.FromArgb(100, 0, 32, 111);
             flowLayoutPanel1.BackColor = Color.FromArgb(100, Color.White);
-            label11.Text = (string) Movname;
-            label13.Text = (string) Director;
-            label14.Text = (string) Mwriters;
-            label16.Text = (string) Mstars;
-            label18.Text = (string) Mdescription;
+            label11.Text = Movname;
+            label13.Text = Director;
+            label14.Text = Mwriters;
+            label16.Text = Mstars;
+            label18.Text = Mdescription;
             // Mourl must be a JSON array of objects with an "id" field. An empty array makes a[0]
             // throw while the form is being constructed.
             a = JArray.Parse(Mourl);
@@ -180,11 +180,11 @@ namespace LibVLCSharp
                     Directors = seriesCont.Directors;
                     Descr = seriesCont.Descr;
                     Url = seriesCont.Url;
-                    label11.Text = (string)Display_name;
-                    label13.Text = (string)Directors;
-                    label14.Text = (string)Writers;
-                    label18.Text = (string)Descr;
-                    label16.Text = (string)Stars;
+                    label11.Text = Display_name;
+                    label13.Text = Directors;
+                    label14.Text = Writers;
+                    label18.Text = Descr;
+                    label16.Text = Stars;
                 }
                 await delayTask;
             }
