@@ -9,7 +9,7 @@ namespace LibVLCSharp
         /// <summary>
         /// Id of the season picked last; SeriesDet's poll loads its episodes when it changes.
         /// </summary>
-        public static int SesonI;
+        public static int SeasonId;
 
         public Seasons()
         {
@@ -42,7 +42,7 @@ namespace LibVLCSharp
 
         private void Seasons_Click(object sender, EventArgs e)
         {
-            SesonI = int.Parse(this.SID);
+            SeasonId = int.Parse(this.SID);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace LibVLCSharp
     public partial class SeriesDet : Form
     {
         private string jsonResponse;
-        private JArray a;
-        private string seasoneId;
+        private JArray seasons;
+        private string seasonId;
         public static int first1;
         private float seasId;
         /// <summary>
@@ -57,10 +57,10 @@ namespace LibVLCSharp
             label14.Text = Mwriters;
             label16.Text = Mstars;
             label18.Text = Mdescription;
-            // Mourl must be a JSON array of objects with an "id" field. An empty array makes a[0]
-            // throw while the form is being constructed.
-            a = JArray.Parse(Mourl);
-            string str = a[0]["id"].ToString();
+            // Mourl must be a JSON array of objects with an "id" field. An empty array makes
+            // seasons[0] throw while the form is being constructed.
+            seasons = JArray.Parse(Mourl);
+            string str = seasons[0]["id"].ToString();
         }
 
         private void SeriesDet_Load(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace LibVLCSharp
                 this.Size = Settings.Default.Size;
             }
             // Starts from the current selection so the first poll does not reload the same season.
-            this.seasId = Seasons.SesonI;
+            this.seasId = Seasons.SeasonId;
             // Not awaited. It runs up to its first await, then Load continues. Later passes resume
             // on the UI thread, so touching controls there is allowed.
             DoSomethingEveryTenSeconds();
@@ -102,7 +102,7 @@ namespace LibVLCSharp
             {
                 this.BackgroundImage = this.BackgroundImage;
             }
-            this.populateItems();
+            this.populateSeasons();
             this.populateEpisodes();
             // Other forms are hidden, not closed, so they keep their state.
             for (int i = 0; i < Application.OpenForms.Count; i++)
@@ -111,18 +111,18 @@ namespace LibVLCSharp
                     Application.OpenForms[i].Hide();
             }
         }
-        private void populateItems()
+        private void populateSeasons()
         {
-            // Room for 500 seasons. More entries in a would throw IndexOutOfRangeException here,
-            // and nothing in this method catches it.
+            // Room for 500 seasons. More entries in seasons would throw IndexOutOfRangeException
+            // here, and nothing in this method catches it.
             Seasons[] seasonsArray = new Seasons[500];
-            for (int index = 0; index < a.Count; ++index)
+            for (int index = 0; index < seasons.Count; ++index)
             {
                 seasonsArray[index] = new Seasons();
                 int num = index + 1;
                 // Titles come from position, not from the id: index 0 becomes "Season 1".
                 seasonsArray[index].Titel = "Season " + num.ToString();
-                seasonsArray[index].SID = a[index]["id"].ToString();
+                seasonsArray[index].SID = seasons[index]["id"].ToString();
                 this.flowLayoutPanel1.Controls.Add(seasonsArray[index]);
             }
         }
@@ -145,20 +145,20 @@ namespace LibVLCSharp
                 // spent loading counts toward it.
                 Task delayTask = Task.Delay(500);
                 // Polls every 500 ms and reloads the episodes when another control changes
-                // Seasons.SesonI. The cast lets the float field be compared with it. A hidden
+                // Seasons.SeasonId. The cast lets the float field be compared with it. A hidden
                 // window waits until it is shown again.
-                if (this.Visible && this.seasId != (double)Seasons.SesonI)
+                if (this.Visible && this.seasId != (double)Seasons.SeasonId)
                 {
 
-                    this.seasId = Seasons.SesonI;
-                    Seasonss();
+                    this.seasId = Seasons.SeasonId;
+                    LoadSeasonEpisodes();
                     foreach (Control control in this.flowLayoutPanel1.Controls)
                     {
                         if (control is Seasons)
                         {
                             // The match is by text, so an SID only highlights if it is written
-                            // exactly as SesonI.ToString() renders it.
-                            if (((Seasons)control).SID == Seasons.SesonI.ToString())
+                            // exactly as SeasonId.ToString() renders it.
+                            if (((Seasons)control).SID == Seasons.SeasonId.ToString())
                             {
                                 ((Seasons)control).Colorin = "Found";
                             }
@@ -191,9 +191,9 @@ namespace LibVLCSharp
         }
         private void populateEpisodes()
         {
-            // The first season in a is the one shown when the form opens.
-            this.seasoneId = a[0]["id"].ToString();
-            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + seasoneId;
+            // The first season is the one shown when the form opens.
+            this.seasonId = seasons[0]["id"].ToString();
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + seasonId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);
@@ -252,8 +252,8 @@ namespace LibVLCSharp
         private void numberButton_Click(object sender, EventArgs e)
         {
             // A float holds whole ids exactly only up to 16,777,216. ToString gives "12" for 12f.
-            this.seasoneId = this.seasId.ToString();
-            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasoneId;
+            this.seasonId = this.seasId.ToString();
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasonId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);
@@ -295,10 +295,10 @@ namespace LibVLCSharp
                 MessageBox.Show("Check your internet connection");
             }
         }
-        public void Seasonss()
+        public void LoadSeasonEpisodes()
         {
-            this.seasoneId = this.seasId.ToString();
-            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasoneId;
+            this.seasonId = this.seasId.ToString();
+            string requestUriString = Settings.Default.Server + "/v4/media/season-episodes/" + this.seasonId;
             try
             {
                 WebRequest webRequest = WebRequest.Create(requestUriString);

@@ -179,7 +179,7 @@ namespace Tests
         public void FailedEpisodeRequestKeepsTheEpisodesAndSaysSo() => Run(() =>
         {
             SeriesDet details = OpenSeries(0);
-            Seasons.SesonI = 999;
+            Seasons.SeasonId = 999;
             Assert.True(Pump(() => Messages.Any()));
             Assert.Equal(new[] { "Check your internet connection" }, Messages);
             Assert.Equal(new[] { "The Tide", "Low Water" }, All<seriesCont>(details).Select(e => e.name));
