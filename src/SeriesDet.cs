@@ -89,7 +89,7 @@ namespace LibVLCSharp
             this.seasId = Seasons.SeasonId;
             // Not awaited. It runs up to its first await, then Load continues. Later passes resume
             // on the UI thread, so touching controls there is allowed.
-            DoSomethingEveryTenSeconds();
+            PollSelections();
             try
             {
                 // If the poster download or decoding fails, the form keeps whatever background it
@@ -136,7 +136,7 @@ namespace LibVLCSharp
                     return true;
                 else return false;
         }
-        public async Task DoSomethingEveryTenSeconds()
+        public async Task PollSelections()
         {
             // The loop runs for as long as the month label does not read "5000000".
             while (mounth.Text != "5000000")
