@@ -497,7 +497,7 @@ namespace LibVLCSharp
             this.pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox4.TabIndex = 10;
             this.pictureBox4.TabStop = false;
-            this.pictureBox4.Click += new EventHandler(this.pictureBox5_Click);
+            this.pictureBox4.Click += new EventHandler(this.pictureBox4_Click);
             this.panel4.Controls.Add(this.flowLayoutPanel2);
             this.panel4.Dock = DockStyle.Fill;
             this.panel4.Location = new System.Drawing.Point(24, 3);

@@ -344,7 +344,7 @@ namespace LibVLCSharp
             }
         }
 
-        private void pictureBox5_Click(object sender, EventArgs e)
+        private void pictureBox4_Click(object sender, EventArgs e)
         {
             try
             {
@@ -392,10 +392,6 @@ namespace LibVLCSharp
             catch (Exception ex)
             {
             }
-        }
-
-        private void pictureBox5_Click(object sender, FormClosedEventArgs e)
-        {
         }
     }
 }
