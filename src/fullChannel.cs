@@ -38,30 +38,30 @@ namespace LibVLCSharp
         /// </summary>
         private void vlcControl2_DoubleClick(object sender, EventArgs e)
         {
-            Channels fid = new Channels();
-            fid.Show();
+            Channels channels = new Channels();
+            channels.Show();
             this.Hide();
         }
 
         private void fullChannel_DoubleClick(object sender, EventArgs e)
         {
-            Channels fid = new Channels();
-            fid.Show();
+            Channels channels = new Channels();
+            channels.Show();
             this.Hide();
         }
 
         private void fullChannel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Channels fid = new Channels();
-            fid.Show();
+            Channels channels = new Channels();
+            channels.Show();
             this.Hide();
 
         }
 
         private void vlcControl2_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Channels fid = new Channels();
-            fid.Show();
+            Channels channels = new Channels();
+            channels.Show();
             this.Hide();
         }
 
@@ -92,9 +92,9 @@ namespace LibVLCSharp
         
         private void panel1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Channels fid = new Channels();
+            Channels channels = new Channels();
             vlcControl2.Stop();
-            fid.Show();
+            channels.Show();
             this.Hide();
         }
 
@@ -105,9 +105,9 @@ namespace LibVLCSharp
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            Channels fid = new Channels();
+            Channels channels = new Channels();
             vlcControl2.Stop();
-            fid.Show();
+            channels.Show();
             this.Hide();
         }
 
@@ -115,9 +115,9 @@ namespace LibVLCSharp
         {
             if(e.KeyCode == Keys.Escape)
             {
-                Channels fid = new Channels();
+                Channels channels = new Channels();
                 vlcControl2.Stop();
-                fid.Show();
+                channels.Show();
                 this.Hide();
             }
         }
@@ -127,9 +127,9 @@ namespace LibVLCSharp
             // Backspace returns to the list only when the video control has focus.
             if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Back)
             {
-                Channels fid = new Channels();
+                Channels channels = new Channels();
                 vlcControl2.Stop();
-                fid.Show();
+                channels.Show();
                 this.Hide();
             }
         }
@@ -153,9 +153,9 @@ namespace LibVLCSharp
             // Any exception is ignored, and this form stays shown.
             try
             {
-                Channels fid = new Channels();
+                Channels channels = new Channels();
                 vlcControl2.Stop();
-                fid.Show();
+                channels.Show();
                 this.Hide();
             }
             catch(Exception)
